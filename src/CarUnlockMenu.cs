@@ -91,7 +91,7 @@ public class CarUnlockMenu : MonoBehaviour {
 			car3Locked.active = true;
 		}
 
-		if(carReached1 == 3)
+		if(carReached3 == 3)
 		{
 			car3Unlocked.active = true;
 			car3Locked.active = false;

@@ -8,7 +8,7 @@ using System.Collections;
 public class CountdownTimer : MonoBehaviour
 {
 	/// <summary>
-	/// Kept hidden by Main and shown only once the countdown reaches zero.
+	/// Hidden in Awake and shown only once the countdown reaches zero.
 	/// </summary>
 	public GameObject MenuObject;
 
@@ -36,6 +36,8 @@ public class CountdownTimer : MonoBehaviour
 		
 		// update the text for our time (e.g. remove milliseconds)
 		UpdateTimerText();
+		
+		MenuObject.active = false;
 		
 		// let's move to a separate coroutine to keep track of the time
 		StartCoroutine(Tick());
@@ -65,7 +67,6 @@ public class CountdownTimer : MonoBehaviour
 	}
 
 	void Main() {
-		MenuObject.active = false;
 	}
 	
 }

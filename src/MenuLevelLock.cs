@@ -66,13 +66,12 @@ public class MenuLevelLock : MonoBehaviour
 			level1Unlocked.active = false;
 			level1Locked.active = false;
 			level1Pass.active = true;
-			// The collider of a passed level stays enabled, while the open level's collider is
-			// disabled.
+			// The colliders of the passed level and of the open level are both enabled.
 			level1Collider.active = true;
 			
 			level2Unlocked.active = true;
 			level2Locked.active = false;
-			level2Collider.active = false;
+			level2Collider.active = true;
 
 
 			
@@ -91,7 +90,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level3Unlocked.active = true;
 			level3Locked.active = false;
-			level3Collider.active = false;
+			level3Collider.active = true;
 			
 
 				
@@ -121,7 +120,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level4Unlocked.active = true;
 			level4Locked.active = false;
-			level4Collider.active = false;
+			level4Collider.active = true;
 
 
 		
@@ -148,7 +147,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level5Unlocked.active = true;
 			level5Locked.active = false;
-			level5Collider.active = false;
+			level5Collider.active = true;
 
 			
 					
@@ -178,7 +177,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level6Unlocked.active = true;
 			level6Locked.active = false;
-			level6Collider.active = false;
+			level6Collider.active = true;
 
 	
 		}
@@ -210,7 +209,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level7Unlocked.active = true;
 			level7Locked.active = false;
-			level7Collider.active = false;
+			level7Collider.active = true;
 
 
 	
@@ -252,7 +251,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level8Unlocked.active = true;
 			level8Locked.active = false;
-			level8Collider.active = false;
+			level8Collider.active = true;
 
 
 		}
@@ -290,7 +289,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level9Unlocked.active = true;
 			level9Locked.active = false;
-			level9Collider.active = false;
+			level9Collider.active = true;
 
 
 		}
@@ -331,7 +330,7 @@ public class MenuLevelLock : MonoBehaviour
 			
 			level10Unlocked.active = true;
 			level10Locked.active = false;
-			level10Collider.active = false;
+			level10Collider.active = true;
 
 
 

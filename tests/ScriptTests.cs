@@ -85,9 +85,11 @@ public class ScriptTests
 		Assert.Equal("Unlocked", Shows(menu, "car2"));
 		Assert.True(menu.car1Collider.active && menu.car2Collider.active);
 
-		menu = Cars(0, 1);
+		menu = Cars(0, 1, 3);
 		Assert.Equal("Locked", Shows(menu, "car2"));
 		Assert.False(menu.car2Collider.active);
+		Assert.Equal("Unlocked", Shows(menu, "car3"));
+		Assert.True(menu.car3Collider.active);
 	}
 
 	[Fact]
@@ -103,6 +105,15 @@ public class ScriptTests
 		Assert.False(timer.MenuObject.active);
 		PlayerLoop.Frame(1);
 		Assert.Equal("0", text.text);
+		Assert.True(timer.MenuObject.active);
+	}
+
+	[Fact]
+	public void CountdownTimer_ShowsTheMenuAtOnceWithNoTimeAllowed()
+	{
+		CountdownTimer timer = Put<CountdownTimer>();
+		timer.allowedTime = 0;
+		Play();
 		Assert.True(timer.MenuObject.active);
 	}
 
@@ -196,6 +207,16 @@ public class ScriptTests
 		MenuLevelLock map = Map(2);
 		map.level1Collider.transform.position = map.level1Collider.transform.position * 2.5f;
 		Assert.Null(Click(130));
+	}
+
+	[Fact]
+	public void MenuLevelLock_LoadsTheOpenLevel()
+	{
+		Map(2);
+		Assert.Equal("level2", Click(190));
+
+		Map(3);
+		Assert.Equal("level3", Click(250));
 	}
 
 	[Fact]
