@@ -24,19 +24,21 @@ public class ScriptTests
 		PlayerLoop.Frame(1);
 	}
 
-	static bool On(object script, string field)
+	// The object that a GameObject or GUITexture field, such as "level2Locked", holds.
+	static GameObject Part(object script, string field)
 	{
 		object value = script.GetType().GetField(field).GetValue(script);
-		return value is GameObject ? ((GameObject) value).active : ((Component) value).active;
+		return value as GameObject ?? ((Component) value).gameObject;
+	}
+
+	static bool On(object script, string field)
+	{
+		return Part(script, field).active;
 	}
 
 	static void Set(object script, string field, bool on)
 	{
-		object value = script.GetType().GetField(field).GetValue(script);
-		if (value is GameObject)
-			((GameObject) value).active = on;
-		else
-			((Component) value).active = on;
+		Part(script, field).active = on;
 	}
 
 	// Names the images of a car or level that are on: "Unlocked", "Locked" or "Pass".

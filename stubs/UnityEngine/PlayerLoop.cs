@@ -41,7 +41,8 @@ namespace UnityEngine
 		{
 			clock += seconds;
 			Input.NextFrame();
-			foreach (MonoBehaviour script in Scripts())
+			List<MonoBehaviour> scripts = Scripts();
+			foreach (MonoBehaviour script in scripts)
 			{
 				if (script.started)
 					continue;
@@ -49,7 +50,7 @@ namespace UnityEngine
 				Send(script, "Main");
 				Send(script, "Start");
 			}
-			foreach (MonoBehaviour script in Scripts())
+			foreach (MonoBehaviour script in scripts)
 			{
 				if (script.active)
 					Send(script, "Update");
